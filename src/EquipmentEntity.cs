@@ -108,9 +108,9 @@ namespace ElsaTor.Middleware
                 provider.Key = Encoding.ASCII.GetBytes(sKey);
                 provider.IV = Encoding.ASCII.GetBytes(sKey);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                CryptoStream stream2 = new CryptoStream(ms, provider.CreateEncryptor(), CryptoStreamMode.Write);
-                stream2.Write(bytes, 0, bytes.Length);
-                stream2.FlushFinalBlock();
+                CryptoStream cryptoStream = new CryptoStream(ms, provider.CreateEncryptor(), CryptoStreamMode.Write);
+                cryptoStream.Write(bytes, 0, bytes.Length);
+                cryptoStream.FlushFinalBlock();
                 StringBuilder builder = new StringBuilder();
                 foreach (byte b in ms.ToArray())
                 {
@@ -137,9 +137,9 @@ namespace ElsaTor.Middleware
                 provider.Key = Encoding.ASCII.GetBytes(sKey);
                 provider.IV = Encoding.ASCII.GetBytes(sKey);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                CryptoStream stream2 = new CryptoStream(ms, provider.CreateDecryptor(), CryptoStreamMode.Write);
-                stream2.Write(buffer, 0, buffer.Length);
-                stream2.FlushFinalBlock();
+                CryptoStream cryptoStream = new CryptoStream(ms, provider.CreateDecryptor(), CryptoStreamMode.Write);
+                cryptoStream.Write(buffer, 0, buffer.Length);
+                cryptoStream.FlushFinalBlock();
                 // Encoding.Default is the machine's code page, so decrypting must run under the
                 // same one that encrypted.
                 return Encoding.Default.GetString(ms.ToArray());
