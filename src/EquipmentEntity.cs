@@ -131,8 +131,7 @@ namespace ElsaTor.Middleware
                 byte[] buffer = new byte[pToDecrypt.Length / 2];
                 for (int i = 0; i < (pToDecrypt.Length / 2); i++)
                 {
-                    int num2 = Convert.ToInt32(pToDecrypt.Substring(i * 2, 2), 0x10);
-                    buffer[i] = (byte)num2;
+                    buffer[i] = (byte)Convert.ToInt32(pToDecrypt.Substring(i * 2, 2), 0x10);
                 }
                 provider.Key = Encoding.ASCII.GetBytes(sKey);
                 provider.IV = Encoding.ASCII.GetBytes(sKey);
